@@ -1,0 +1,637 @@
+using System;
+using System.Web;
+
+namespace GeneXus.Programs
+{
+	using GeneXus.Application;
+	using GeneXus.Data;
+	using GeneXus.Data.ADO;
+	using GeneXus.Data.NTier;
+	using GeneXus.Data.NTier.ADO;
+	using GeneXus.Procedure;
+	using GeneXus.Utils;
+	public class funidessupervisor : GXProcedure
+	{
+		short AV11FunAId ;
+		short GXt_int3 ;
+		short A1291SupFunAId ;
+		short A1205FunAId ;
+		short A82FunAL ;
+		short A543FunOrdPMov ;
+		int AV10FunId ;
+		int A1290SupFunId ;
+		int A81FunId ;
+		int AV22GXV1 ;
+		string AV13modalidad ;
+		string AV9es ;
+		string GXt_char1 ;
+		string scmdbuf ;
+		string A1292SupA ;
+		string AV12FunAValor ;
+		string A1208FunAValor ;
+		string GXt_char2 ;
+		string A84FunApeNom ;
+		bool returnInSub ;
+		bool n543FunOrdPMov ;
+		bool AV16existeFunId ;
+		IGxDataStore dsSAICO_MASTER ;
+		IGxDataStore dsMaster ;
+		IGxDataStore dsDefault ;
+		IDataStoreProvider pr_default ;
+		short[] P00732_A1291SupFunAId ;
+		int[] P00732_A1290SupFunId ;
+		string[] P00732_A1292SupA ;
+		string[] P00733_A1208FunAValor ;
+		short[] P00733_A1205FunAId ;
+		short[] P00733_A82FunAL ;
+		int[] P00733_A81FunId ;
+		short[] P00734_A82FunAL ;
+		short[] P00734_A1205FunAId ;
+		string[] P00734_A1208FunAValor ;
+		int[] P00734_A81FunId ;
+		string[] P00734_A84FunApeNom ;
+		short[] P00734_A543FunOrdPMov ;
+		bool[] P00734_n543FunOrdPMov ;
+		string aP2_es ;
+		GXBaseCollection<SdtSDTFuncSupervisados_SDTFuncSupervisadosItem> aP3_SDTFuncSupervisados ;
+		GXBaseCollection<SdtSDTFuncSupervisados_SDTFuncSupervisadosItem> AV14SDTFuncSupervisados ;
+		SdtSDTFuncSupervisados_SDTFuncSupervisadosItem AV15SDTFuncSupervisadosItem ;
+		public funidessupervisor( )
+			:base()
+		{
+			context = new GxContext( );
+			DataStoreUtil.LoadDataStores( context);
+			dsSAICO_MASTER = context.GetDataStore("SAICO_MASTER");
+			dsMaster = context.GetDataStore("Master");
+			dsDefault = context.GetDataStore("Default");
+			IsMain = true;
+			context.SetDefaultTheme("GenteagCarmine");
+		}
+		public funidessupervisor( IGxContext context )
+		{
+			this.context = context;
+			IsMain = false;
+			dsSAICO_MASTER = context.GetDataStore("SAICO_MASTER");
+			dsMaster = context.GetDataStore("Master");
+			dsDefault = context.GetDataStore("Default");
+		}
+
+		public void execute( int aP0_FunId ,
+                             string aP1_modalidad ,
+                             out string aP2_es ,
+                             out GXBaseCollection<SdtSDTFuncSupervisados_SDTFuncSupervisadosItem> aP3_SDTFuncSupervisados )
+		{
+			this.AV10FunId = aP0_FunId;
+			this.AV13modalidad = aP1_modalidad;
+			this.AV9es = "" ;
+			this.AV14SDTFuncSupervisados = new GXBaseCollection<SdtSDTFuncSupervisados_SDTFuncSupervisadosItem>( context, "SDTFuncSupervisadosItem", "GenteAGv2") ;
+			initialize();
+			executePrivate();
+			aP2_es=this.AV9es;
+			aP3_SDTFuncSupervisados=this.AV14SDTFuncSupervisados;
+		}
+
+		public GXBaseCollection<SdtSDTFuncSupervisados_SDTFuncSupervisadosItem> executeUdp( int aP0_FunId ,
+                                                                                            string aP1_modalidad ,
+                                                                                            out string aP2_es )
+		{
+			execute(aP0_FunId, aP1_modalidad, out aP2_es, out aP3_SDTFuncSupervisados);
+			return AV14SDTFuncSupervisados ;
+		}
+
+		public void executeSubmit( int aP0_FunId ,
+                                   string aP1_modalidad ,
+                                   out string aP2_es ,
+                                   out GXBaseCollection<SdtSDTFuncSupervisados_SDTFuncSupervisadosItem> aP3_SDTFuncSupervisados )
+		{
+			funidessupervisor objfunidessupervisor;
+			objfunidessupervisor = new funidessupervisor();
+			objfunidessupervisor.AV10FunId = aP0_FunId;
+			objfunidessupervisor.AV13modalidad = aP1_modalidad;
+			objfunidessupervisor.AV9es = "" ;
+			objfunidessupervisor.AV14SDTFuncSupervisados = new GXBaseCollection<SdtSDTFuncSupervisados_SDTFuncSupervisadosItem>( context, "SDTFuncSupervisadosItem", "GenteAGv2") ;
+			objfunidessupervisor.context.SetSubmitInitialConfig(context);
+			objfunidessupervisor.initialize();
+			System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)),objfunidessupervisor);
+			aP2_es=this.AV9es;
+			aP3_SDTFuncSupervisados=this.AV14SDTFuncSupervisados;
+		}
+
+		private void executePrivateCatch( object stateInfo )
+		{
+			try
+			{
+				((funidessupervisor)stateInfo).executePrivate();
+			}
+			catch ( Exception e )
+			{
+				GXUtil.SaveToEventLog("PlanCapacitacion", e);
+				throw ;
+			}
+		}
+
+		void executePrivate( )
+		{
+			AV9es = "N";
+			AV14SDTFuncSupervisados.Clear();
+			if ( StringUtil.StrCmp(AV13modalidad, "CO") == 0 )
+			{
+				GXt_char1 = "CONTACTO" ;
+				GXt_char2 = "FunAId" ;
+				GXt_int3 = 0 ;
+				new pparln40(context ).execute( ref  GXt_char1, ref  GXt_char2, ref  GXt_int3, ref  AV11FunAId) ;
+			}
+			else
+			{
+				if ( StringUtil.StrCmp(AV13modalidad, "PL") == 0 )
+				{
+					GXt_char2 = "PLANLICEN" ;
+					GXt_char1 = "FunAId" ;
+					GXt_int3 = 0 ;
+					new pparln40(context ).execute( ref  GXt_char2, ref  GXt_char1, ref  GXt_int3, ref  AV11FunAId) ;
+				}
+				else
+				{
+					if ( StringUtil.StrCmp(AV13modalidad, "MA") == 0 )
+					{
+						GXt_char2 = "MARCAS" ;
+						GXt_char1 = "FunAId" ;
+						GXt_int3 = 0 ;
+						new pparln40(context ).execute( ref  GXt_char2, ref  GXt_char1, ref  GXt_int3, ref  AV11FunAId) ;
+					}
+				}
+			}
+			if ( 0 == AV11FunAId )
+			{
+				cleanup();
+				if (true) return;
+			}
+			/* Using cursor P00732 */
+			pr_default.execute(0, new Object[] {AV10FunId, AV11FunAId});
+			while ( (pr_default.getStatus(0) != 101) )
+			{
+				A1291SupFunAId = P00732_A1291SupFunAId[0];
+				A1290SupFunId = P00732_A1290SupFunId[0];
+				A1292SupA = P00732_A1292SupA[0];
+				AV12FunAValor = A1292SupA;
+				S111 ();
+				if ( returnInSub )
+				{
+					pr_default.close(0);
+					cleanup();
+					if (true) return;
+				}
+				if ( StringUtil.StrCmp(AV9es, "S") == 0 )
+				{
+					S121 ();
+					if ( returnInSub )
+					{
+						pr_default.close(0);
+						cleanup();
+						if (true) return;
+					}
+					if ( StringUtil.StrCmp(AV13modalidad, "MA") != 0 )
+					{
+						if (true) break;
+					}
+				}
+				pr_default.readNext(0);
+			}
+			pr_default.close(0);
+			cleanup();
+		}
+
+		protected void S111( )
+		{
+			/* 'VALIDAR_QUE_EL_FUNCIONARIO_TENGA_ASOCIADA_LA_ACCION' Routine */
+			returnInSub = false;
+			/* Using cursor P00733 */
+			pr_default.execute(1, new Object[] {AV11FunAId, AV12FunAValor});
+			while ( (pr_default.getStatus(1) != 101) )
+			{
+				A1208FunAValor = P00733_A1208FunAValor[0];
+				A1205FunAId = P00733_A1205FunAId[0];
+				A82FunAL = P00733_A82FunAL[0];
+				A81FunId = P00733_A81FunId[0];
+				AV9es = "S";
+				if (true) break;
+				pr_default.readNext(1);
+			}
+			pr_default.close(1);
+		}
+
+		protected void S121( )
+		{
+			/* 'FUNCIONARIO_ASOCIADO' Routine */
+			returnInSub = false;
+			AV15SDTFuncSupervisadosItem = new SdtSDTFuncSupervisados_SDTFuncSupervisadosItem(context);
+			AV15SDTFuncSupervisadosItem.gxTpr_Funid = AV10FunId;
+			GXt_char2 = "";
+			new pgetfunapenom(context ).execute( AV10FunId, out  GXt_char2) ;
+			AV15SDTFuncSupervisadosItem.gxTpr_Funapenom = GXt_char2;
+			AV14SDTFuncSupervisados.Add(AV15SDTFuncSupervisadosItem, 0);
+			/* Using cursor P00734 */
+			pr_default.execute(2, new Object[] {AV11FunAId, AV12FunAValor});
+			while ( (pr_default.getStatus(2) != 101) )
+			{
+				A82FunAL = P00734_A82FunAL[0];
+				A1205FunAId = P00734_A1205FunAId[0];
+				A1208FunAValor = P00734_A1208FunAValor[0];
+				A81FunId = P00734_A81FunId[0];
+				A84FunApeNom = P00734_A84FunApeNom[0];
+				A543FunOrdPMov = P00734_A543FunOrdPMov[0];
+				n543FunOrdPMov = P00734_n543FunOrdPMov[0];
+				A84FunApeNom = P00734_A84FunApeNom[0];
+				A543FunOrdPMov = P00734_A543FunOrdPMov[0];
+				n543FunOrdPMov = P00734_n543FunOrdPMov[0];
+				AV16existeFunId = false;
+				for ( AV22GXV1 = 1 ; AV22GXV1 <= AV14SDTFuncSupervisados.Count ; AV22GXV1++ )
+				{
+					AV15SDTFuncSupervisadosItem = ((SdtSDTFuncSupervisados_SDTFuncSupervisadosItem)AV14SDTFuncSupervisados.Item(AV22GXV1));
+					if ( AV15SDTFuncSupervisadosItem.gxTpr_Funid == A81FunId )
+					{
+						AV16existeFunId = true;
+						if (true) break;
+					}
+				}
+				if ( ! AV16existeFunId )
+				{
+					AV15SDTFuncSupervisadosItem = new SdtSDTFuncSupervisados_SDTFuncSupervisadosItem(context);
+					AV15SDTFuncSupervisadosItem.gxTpr_Funid = A81FunId;
+					AV15SDTFuncSupervisadosItem.gxTpr_Funapenom = StringUtil.Trim( A84FunApeNom);
+					AV15SDTFuncSupervisadosItem.gxTpr_Funordpmov = A543FunOrdPMov;
+					AV15SDTFuncSupervisadosItem.gxTpr_Funavalor = StringUtil.Trim( A1208FunAValor);
+					AV14SDTFuncSupervisados.Add(AV15SDTFuncSupervisadosItem, 0);
+				}
+				pr_default.readNext(2);
+			}
+			pr_default.close(2);
+		}
+
+		public override void cleanup( )
+		{
+			CloseOpenCursors();
+			if ( IsMain )
+			{
+				context.CloseConnections();
+			}
+			ExitApp();
+		}
+
+		protected void CloseOpenCursors( )
+		{
+		}
+
+		public override void initialize( )
+		{
+			AV9es = "" ;
+			AV14SDTFuncSupervisados = new GXBaseCollection<SdtSDTFuncSupervisados_SDTFuncSupervisadosItem>( context, "SDTFuncSupervisadosItem", "GenteAGv2") ;
+			GXt_char1 = "" ;
+			scmdbuf = "" ;
+			P00732_A1291SupFunAId = new short[1] ;
+			P00732_A1290SupFunId = new int[1] ;
+			P00732_A1292SupA = new string[] {""} ;
+			A1292SupA = "" ;
+			AV12FunAValor = "" ;
+			P00733_A1208FunAValor = new string[] {""} ;
+			P00733_A1205FunAId = new short[1] ;
+			P00733_A82FunAL = new short[1] ;
+			P00733_A81FunId = new int[1] ;
+			A1208FunAValor = "" ;
+			AV15SDTFuncSupervisadosItem = new SdtSDTFuncSupervisados_SDTFuncSupervisadosItem(context);
+			GXt_char2 = "" ;
+			P00734_A82FunAL = new short[1] ;
+			P00734_A1205FunAId = new short[1] ;
+			P00734_A1208FunAValor = new string[] {""} ;
+			P00734_A81FunId = new int[1] ;
+			P00734_A84FunApeNom = new string[] {""} ;
+			P00734_A543FunOrdPMov = new short[1] ;
+			P00734_n543FunOrdPMov = new bool[] {false} ;
+			A84FunApeNom = "" ;
+			pr_default = new DataStoreProvider(context, new funidessupervisor__default(),
+				new Object[][] {
+					new Object[] {
+					P00732_A1291SupFunAId, P00732_A1290SupFunId, P00732_A1292SupA
+					}
+					, new Object[] {
+					P00733_A1208FunAValor, P00733_A1205FunAId, P00733_A82FunAL, P00733_A81FunId
+					}
+					, new Object[] {
+					P00734_A82FunAL, P00734_A1205FunAId, P00734_A1208FunAValor, P00734_A81FunId, P00734_A84FunApeNom, P00734_A543FunOrdPMov, P00734_n543FunOrdPMov
+					}
+				}
+			);
+			context.Gx_err = 0;
+		}
+
+	}
+
+	public class funidessupervisor__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		static CursorDef[] def;
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+				new ForEachCursor(def[0]),
+				new ForEachCursor(def[1]),
+				new ForEachCursor(def[2])
+			};
+		}
+		private void cursorDefinitions()
+		{
+			if ( def == null )
+			{
+				Object[] prmP00732;
+				prmP00732 = new Object[] {
+				new ParDef("@AV10FunId",GXType.Int32,9,0) ,
+				new ParDef("@AV11FunAId",GXType.Int16,4,0)
+				};
+				Object[] prmP00733;
+				prmP00733 = new Object[] {
+				new ParDef("@AV11FunAId",GXType.Int16,4,0) ,
+				new ParDef("@AV12FunAValor",GXType.NVarChar,200,0)
+				};
+				Object[] prmP00734;
+				prmP00734 = new Object[] {
+				new ParDef("@AV11FunAId",GXType.Int16,4,0) ,
+				new ParDef("@AV12FunAValor",GXType.NVarChar,200,0)
+				};
+				def= new CursorDef[] {
+						new CursorDef("P00732", "SELECT [SupFunAId], [SupFunId], [SupA] FROM [Supervi1] WITH (NOLOCK) WHERE [SupFunId] = @AV10FunId and [SupFunAId] = @AV11FunAId ORDER BY [SupFunId], [SupFunAId], [SupA] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00732,100, GxCacheFrequency.OFF,true,false )
+						,new CursorDef("P00733", "SELECT TOP 1 [FunAValor], [FunAId], [FunAL], [FunId] FROM [FunAtrVa] WITH (NOLOCK) WHERE ([FunAId] = @AV11FunAId) AND ([FunAL] = 0) AND ([FunAValor] = @AV12FunAValor) ORDER BY [FunAId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00733,1, GxCacheFrequency.OFF,false,true )
+						,new CursorDef("P00734", "SELECT T1.[FunAL], T1.[FunAId], T1.[FunAValor], T1.[FunId], T2.[FunApeNom], T2.[FunOrdPMov] FROM ([FunAtrVa] T1 WITH (NOLOCK) INNER JOIN [Funciona] T2 WITH (NOLOCK) ON T2.[FunId] = T1.[FunId]) WHERE (T1.[FunAL] = 0 and T1.[FunAId] = @AV11FunAId) AND (T1.[FunAValor] = @AV12FunAValor) ORDER BY T1.[FunAL], T1.[FunAId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00734,100, GxCacheFrequency.OFF,false,false )
+				   };
+			}
+		}
+
+		public void getResults( int cursor ,
+                                IFieldGetter rslt ,
+                                Object[] buf )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+					((short[]) buf[0])[0] = rslt.getShort(1);
+					((int[]) buf[1])[0] = rslt.getInt(2);
+					((string[]) buf[2])[0] = rslt.getString(3, 200);
+					break;
+					case 1 :
+					((string[]) buf[0])[0] = rslt.getString(1, 200);
+					((short[]) buf[1])[0] = rslt.getShort(2);
+					((short[]) buf[2])[0] = rslt.getShort(3);
+					((int[]) buf[3])[0] = rslt.getInt(4);
+					break;
+					case 2 :
+					((short[]) buf[0])[0] = rslt.getShort(1);
+					((short[]) buf[1])[0] = rslt.getShort(2);
+					((string[]) buf[2])[0] = rslt.getString(3, 200);
+					((int[]) buf[3])[0] = rslt.getInt(4);
+					((string[]) buf[4])[0] = rslt.getString(5, 35);
+					((short[]) buf[5])[0] = rslt.getShort(6);
+					((bool[]) buf[6])[0] = rslt.wasNull(6);
+					break;
+			}
+		}
+
+	}
+
+	public class get_usa_ldap_datos_conexion : GXProcedure
+	{
+		short AV11UsaLDAP ;
+		short aP0_UsaLDAP ;
+		SdtSDT_Datos_Conexion AV8SDT_Datos_Conexion ;
+		public get_usa_ldap_datos_conexion( )
+			:base()
+		{
+			context = new GxContext( );
+			DataStoreUtil.LoadDataStores( context);
+			IsMain = true;
+			context.SetDefaultTheme("GenteagCarmine");
+		}
+
+		public get_usa_ldap_datos_conexion( IGxContext context )
+		{
+			this.context = context;
+			IsMain = false;
+		}
+
+		public void execute( out short aP0_UsaLDAP )
+		{
+			this.AV11UsaLDAP = 0 ;
+			initialize();
+			executePrivate();
+			aP0_UsaLDAP=this.AV11UsaLDAP;
+		}
+
+		public short executeUdp( )
+		{
+			execute(out aP0_UsaLDAP);
+			return AV11UsaLDAP ;
+		}
+
+		public void executeSubmit( out short aP0_UsaLDAP )
+		{
+			get_usa_ldap_datos_conexion objget_usa_ldap_datos_conexion;
+			objget_usa_ldap_datos_conexion = new get_usa_ldap_datos_conexion();
+			objget_usa_ldap_datos_conexion.AV11UsaLDAP = 0 ;
+			objget_usa_ldap_datos_conexion.context.SetSubmitInitialConfig(context);
+			objget_usa_ldap_datos_conexion.initialize();
+			System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)),objget_usa_ldap_datos_conexion);
+			aP0_UsaLDAP=this.AV11UsaLDAP;
+		}
+
+		private void executePrivateCatch( object stateInfo )
+		{
+			try
+			{
+				((get_usa_ldap_datos_conexion)stateInfo).executePrivate();
+			}
+			catch ( Exception e )
+			{
+				GXUtil.SaveToEventLog("PlanCapacitacion", e);
+				throw ;
+			}
+		}
+
+		void executePrivate( )
+		{
+			new get_sdt_datos_conexion(context ).execute( out  AV8SDT_Datos_Conexion) ;
+			AV11UsaLDAP = AV8SDT_Datos_Conexion.gxTpr_Usaldap;
+			cleanup();
+		}
+
+		public override void cleanup( )
+		{
+			CloseOpenCursors();
+			if ( IsMain )
+			{
+				context.CloseConnections();
+			}
+			ExitApp();
+		}
+
+		protected void CloseOpenCursors( )
+		{
+		}
+
+		public override void initialize( )
+		{
+			AV8SDT_Datos_Conexion = new SdtSDT_Datos_Conexion(context);
+			context.Gx_err = 0;
+		}
+
+	}
+
+	public class hayevaleningreso : GXProcedure
+	{
+		short A1160EvOCarId ;
+		int AV8EvRFunId ;
+		int A1148EvId ;
+		int A1157EvRFunId ;
+		int A1156EvOFunId ;
+		string scmdbuf ;
+		DateTime AV9Fecha ;
+		DateTime A1154EvIngFin ;
+		DateTime A1153EvIngIni ;
+		bool AV10HayEvEnIngreso ;
+		IGxDataStore dsSAICO_MASTER ;
+		IGxDataStore dsMaster ;
+		IGxDataStore dsDefault ;
+		IDataStoreProvider pr_default ;
+		int[] P004I2_A1148EvId ;
+		DateTime[] P004I2_A1154EvIngFin ;
+		DateTime[] P004I2_A1153EvIngIni ;
+		int[] P004I2_A1157EvRFunId ;
+		int[] P004I2_A1156EvOFunId ;
+		short[] P004I2_A1160EvOCarId ;
+		bool aP2_HayEvEnIngreso ;
+		public hayevaleningreso( )
+			:base()
+		{
+			context = new GxContext( );
+			DataStoreUtil.LoadDataStores( context);
+			dsSAICO_MASTER = context.GetDataStore("SAICO_MASTER");
+			dsMaster = context.GetDataStore("Master");
+			dsDefault = context.GetDataStore("Default");
+			IsMain = true;
+			context.SetDefaultTheme("GenteagCarmine");
+		}
+
+		public hayevaleningreso( IGxContext context )
+		{
+			this.context = context;
+			IsMain = false;
+			dsSAICO_MASTER = context.GetDataStore("SAICO_MASTER");
+			dsMaster = context.GetDataStore("Master");
+			dsDefault = context.GetDataStore("Default");
+		}
+
+		public void execute( int aP0_EvRFunId ,
+                             DateTime aP1_Fecha ,
+                             out bool aP2_HayEvEnIngreso )
+		{
+			this.AV8EvRFunId = aP0_EvRFunId;
+			this.AV9Fecha = aP1_Fecha;
+			this.AV10HayEvEnIngreso = false ;
+			initialize();
+			executePrivate();
+			aP2_HayEvEnIngreso=this.AV10HayEvEnIngreso;
+		}
+
+		public bool executeUdp( int aP0_EvRFunId ,
+                                DateTime aP1_Fecha )
+		{
+			execute(aP0_EvRFunId, aP1_Fecha, out aP2_HayEvEnIngreso);
+			return AV10HayEvEnIngreso ;
+		}
+
+		public void executeSubmit( int aP0_EvRFunId ,
+                                   DateTime aP1_Fecha ,
+                                   out bool aP2_HayEvEnIngreso )
+		{
+			hayevaleningreso objhayevaleningreso;
+			objhayevaleningreso = new hayevaleningreso();
+			objhayevaleningreso.AV8EvRFunId = aP0_EvRFunId;
+			objhayevaleningreso.AV9Fecha = aP1_Fecha;
+			objhayevaleningreso.AV10HayEvEnIngreso = false ;
+			objhayevaleningreso.context.SetSubmitInitialConfig(context);
+			objhayevaleningreso.initialize();
+			System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)),objhayevaleningreso);
+			aP2_HayEvEnIngreso=this.AV10HayEvEnIngreso;
+		}
+
+		private void executePrivateCatch( object stateInfo )
+		{
+			try
+			{
+				((hayevaleningreso)stateInfo).executePrivate();
+			}
+			catch ( Exception e )
+			{
+				GXUtil.SaveToEventLog("PlanCapacitacion", e);
+				throw ;
+			}
+		}
+
+		void executePrivate( )
+		{
+			AV10HayEvEnIngreso = false;
+			/* Using cursor P004I2 */
+			pr_default.execute(0, new Object[] {AV8EvRFunId, AV9Fecha});
+			while ( (pr_default.getStatus(0) != 101) )
+			{
+				A1148EvId = P004I2_A1148EvId[0];
+				A1154EvIngFin = P004I2_A1154EvIngFin[0];
+				A1153EvIngIni = P004I2_A1153EvIngIni[0];
+				A1157EvRFunId = P004I2_A1157EvRFunId[0];
+				A1156EvOFunId = P004I2_A1156EvOFunId[0];
+				A1160EvOCarId = P004I2_A1160EvOCarId[0];
+				A1154EvIngFin = P004I2_A1154EvIngFin[0];
+				A1153EvIngIni = P004I2_A1153EvIngIni[0];
+				AV10HayEvEnIngreso = true;
+				if (true) break;
+				pr_default.readNext(0);
+			}
+			pr_default.close(0);
+			cleanup();
+		}
+
+		public override void cleanup( )
+		{
+			CloseOpenCursors();
+			if ( IsMain )
+			{
+				context.CloseConnections();
+			}
+			ExitApp();
+		}
+
+		protected void CloseOpenCursors( )
+		{
+		}
+
+		public override void initialize( )
+		{
+			scmdbuf = "" ;
+			P004I2_A1148EvId = new int[1] ;
+			P004I2_A1154EvIngFin = new DateTime[] {DateTime.MinValue} ;
+			P004I2_A1153EvIngIni = new DateTime[] {DateTime.MinValue} ;
+			P004I2_A1157EvRFunId = new int[1] ;
+			P004I2_A1156EvOFunId = new int[1] ;
+			P004I2_A1160EvOCarId = new short[1] ;
+			A1154EvIngFin = DateTime.MinValue;
+			A1153EvIngIni = DateTime.MinValue;
+			pr_default = new DataStoreProvider(context, new hayevaleningreso__default(),
+				new Object[][] {
+					new Object[] {
+					P004I2_A1148EvId, P004I2_A1154EvIngFin, P004I2_A1153EvIngIni, P004I2_A1157EvRFunId, P004I2_A1156EvOFunId, P004I2_A1160EvOCarId
+					}
+				}
+			);
+			context.Gx_err = 0;
+		}
+
+	}
+
+}

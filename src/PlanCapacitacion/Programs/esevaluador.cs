@@ -1,0 +1,186 @@
+using GeneXus.Application;
+using GeneXus.Cryptography;
+using GeneXus.Data;
+using GeneXus.Data.ADO;
+using GeneXus.Data.NTier;
+using GeneXus.Data.NTier.ADO;
+using GeneXus.Procedure;
+using GeneXus.Reorg;
+using GeneXus.Resources;
+using GeneXus.Search;
+using GeneXus.Services;
+using GeneXus.Utils;
+using System;
+using System.Net.Mail;
+using System.Threading;
+using System.Web;
+using System.Web.SessionState;
+
+namespace GeneXus.Programs {
+	public class esevaluador : GXProcedure {
+		public esevaluador( )
+		{
+			context = new GxContext( ) ;
+			DataStoreUtil.LoadDataStores( context);
+			dsTELLAVIO_MASTER = context.GetDataStore("TELLAVIO_MASTER");
+			dsMaster = context.GetDataStore("Master");
+			dsDefault = context.GetDataStore("Default");
+			IsMain = true;
+			context.SetDefaultTheme("FennovanCarmine");
+		}
+
+		public esevaluador( IGxContext context )
+		{
+			this.context = context ;
+			IsMain = false ;
+			dsTELLAVIO_MASTER = context.GetDataStore("TELLAVIO_MASTER");
+			dsMaster = context.GetDataStore("Master");
+			dsDefault = context.GetDataStore("Default");
+		}
+
+		public void execute( int aP0_EvRFunId ,
+							 out bool aP1_EsEvaluador )
+		{
+			this.AV8EvRFunId = aP0_EvRFunId;
+			this.AV9EsEvaluador = false ;
+			initialize();
+			executePrivate();
+			aP1_EsEvaluador=this.AV9EsEvaluador;
+		}
+
+		public bool executeUdp( int aP0_EvRFunId )
+		{
+			execute(aP0_EvRFunId, out aP1_EsEvaluador);
+			return AV9EsEvaluador ;
+		}
+
+		public void executeSubmit( int aP0_EvRFunId ,
+								   out bool aP1_EsEvaluador )
+		{
+			esevaluador objesevaluador;
+			objesevaluador = new esevaluador();
+			objesevaluador.AV8EvRFunId = aP0_EvRFunId;
+			objesevaluador.AV9EsEvaluador = false ;
+			objesevaluador.context.SetSubmitInitialConfig(context);
+			objesevaluador.initialize();
+			ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objesevaluador);
+			aP1_EsEvaluador=this.AV9EsEvaluador;
+		}
+
+		private void executePrivateCatch( Object stateInfo )
+		{
+			try
+			{
+				((esevaluador)stateInfo).executePrivate();
+			}
+			catch ( Exception e )
+			{
+				GXUtil.SaveToEventLog( "PlanCapacitacion", e);
+				throw;
+			}
+		}
+
+		void executePrivate( )
+		{
+			AV9EsEvaluador = false;
+			/* Using cursor P004C2 */
+			pr_default.execute(0, new Object[] {AV8EvRFunId});
+			while ( (pr_default.getStatus(0) != 101) )
+			{
+				A1157EvRFunId = P004C2_A1157EvRFunId[0];
+				A1148EvId = P004C2_A1148EvId[0];
+				A1156EvOFunId = P004C2_A1156EvOFunId[0];
+				A1160EvOCarId = P004C2_A1160EvOCarId[0];
+				AV9EsEvaluador = true;
+				/* Exit For each command. Update data (if necessary), close cursors & exit. */
+				if (true) break;
+			}
+			pr_default.close(0);
+			if ( ! AV9EsEvaluador )
+			{
+				/* Using cursor P004C3 */
+				pr_default.execute(1, new Object[] {AV8EvRFunId});
+				while ( (pr_default.getStatus(1) != 101) )
+				{
+					A1434EVCFunId = P004C3_A1434EVCFunId[0];
+					n1434EVCFunId = P004C3_n1434EVCFunId[0];
+					A1148EvId = P004C3_A1148EvId[0];
+					A1156EvOFunId = P004C3_A1156EvOFunId[0];
+					A1160EvOCarId = P004C3_A1160EvOCarId[0];
+					A1157EvRFunId = P004C3_A1157EvRFunId[0];
+					AV9EsEvaluador = true;
+					/* Exit For each command. Update data (if necessary), close cursors & exit. */
+					if (true) break;
+				}
+				pr_default.close(1);
+			}
+			cleanup();
+		}
+
+		public override void cleanup( )
+		{
+			CloseOpenCursors();
+			if ( IsMain )
+			{
+				context.CloseConnections();
+			}
+			ExitApp();
+		}
+
+		protected void CloseOpenCursors( )
+		{
+		}
+
+		public override void initialize( )
+		{
+			scmdbuf = "";
+			P004C2_A1157EvRFunId = new int[1] ;
+			P004C2_A1148EvId = new int[1] ;
+			P004C2_A1156EvOFunId = new int[1] ;
+			P004C2_A1160EvOCarId = new short[1] ;
+			P004C3_A1434EVCFunId = new int[1] ;
+			P004C3_n1434EVCFunId = new bool[] {false} ;
+			P004C3_A1148EvId = new int[1] ;
+			P004C3_A1156EvOFunId = new int[1] ;
+			P004C3_A1160EvOCarId = new short[1] ;
+			P004C3_A1157EvRFunId = new int[1] ;
+			pr_default = new DataStoreProvider(context, new GeneXus.Programs.esevaluador__default(),
+				new Object[][] {
+					new Object[] {
+					P004C2_A1157EvRFunId, P004C2_A1148EvId, P004C2_A1156EvOFunId, P004C2_A1160EvOCarId
+					}
+					, new Object[] {
+					P004C3_A1434EVCFunId, P004C3_n1434EVCFunId, P004C3_A1148EvId, P004C3_A1156EvOFunId, P004C3_A1160EvOCarId, P004C3_A1157EvRFunId
+					}
+				}
+			);
+			context.Gx_err = 0;
+		}
+
+		private short A1160EvOCarId ;
+		private int AV8EvRFunId ;
+		private int A1157EvRFunId ;
+		private int A1148EvId ;
+		private int A1156EvOFunId ;
+		private int A1434EVCFunId ;
+		private String scmdbuf ;
+		private bool AV9EsEvaluador ;
+		private bool n1434EVCFunId ;
+		private IDataStoreProvider pr_default ;
+		private int[] P004C2_A1157EvRFunId ;
+		private int[] P004C2_A1148EvId ;
+		private int[] P004C2_A1156EvOFunId ;
+		private short[] P004C2_A1160EvOCarId ;
+		private int[] P004C3_A1434EVCFunId ;
+		private bool[] P004C3_n1434EVCFunId ;
+		private int[] P004C3_A1148EvId ;
+		private int[] P004C3_A1156EvOFunId ;
+		private short[] P004C3_A1160EvOCarId ;
+		private int[] P004C3_A1157EvRFunId ;
+		private GeneXus.Data.IGxDataStore dsTELLAVIO_MASTER ;
+		private GeneXus.Data.IGxDataStore dsMaster ;
+		private GeneXus.Data.IGxDataStore dsDefault ;
+		private bool aP1_EsEvaluador ;
+	}
+
+}
