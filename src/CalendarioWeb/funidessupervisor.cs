@@ -634,4 +634,48 @@ namespace GeneXus.Programs
 
 	}
 
+	public class hayevaleningreso__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		static CursorDef[] def;
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+				new ForEachCursor(def[0])
+			};
+		}
+		private void cursorDefinitions()
+		{
+			if ( def == null )
+			{
+				Object[] prmP004I2;
+				prmP004I2 = new Object[] {
+				new ParDef("@AV8EvRFunId",GXType.Int32,9,0) ,
+				new ParDef("@AV9Fecha",GXType.Date,8,0)
+				};
+				def= new CursorDef[] {
+						new CursorDef("P004I2", "SELECT TOP 1 T1.[EvId], T2.[EvIngFin], T2.[EvIngIni], T1.[EvRFunId], T1.[EvOFunId], T1.[EvOCarId] FROM ([Evaluac1] T1 WITH (NOLOCK) INNER JOIN [Evaluaci] T2 WITH (NOLOCK) ON T2.[EvId] = T1.[EvId]) WHERE (T1.[EvRFunId] = @AV8EvRFunId) AND (T2.[EvIngIni] <= @AV9Fecha) AND (T2.[EvIngFin] >= @AV9Fecha) ORDER BY T1.[EvRFunId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP004I2,1, GxCacheFrequency.OFF,false,true )
+				   };
+			}
+		}
+
+		public void getResults( int cursor ,
+                                IFieldGetter rslt ,
+                                Object[] buf )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+					((int[]) buf[0])[0] = rslt.getInt(1);
+					((DateTime[]) buf[1])[0] = rslt.getGXDate(2);
+					((DateTime[]) buf[2])[0] = rslt.getGXDate(3);
+					((int[]) buf[3])[0] = rslt.getInt(4);
+					((int[]) buf[4])[0] = rslt.getInt(5);
+					((short[]) buf[5])[0] = rslt.getShort(6);
+					break;
+			}
+		}
+
+	}
+
 }

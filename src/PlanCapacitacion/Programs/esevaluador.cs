@@ -183,4 +183,52 @@ namespace GeneXus.Programs {
 		private bool aP1_EsEvaluador ;
 	}
 
+	public class esevaluador__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+				 new ForEachCursor(def[0])
+				,new ForEachCursor(def[1])
+			};
+		}
+
+		private static CursorDef[] def;
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				def = new CursorDef[] {
+					new CursorDef("P004C2", "SELECT TOP 1 [EvRFunId], [EvId], [EvOFunId], [EvOCarId] FROM [Evaluac1] WITH (NOLOCK) WHERE [EvRFunId] = @AV8EvRFunId ORDER BY [EvRFunId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,new Object[] {new ParDef("@AV8EvRFunId",GXType.Int32,9,0)}, 1, GxCacheFrequency.OFF ,false,true )
+					,new CursorDef("P004C3", "SELECT TOP 1 [EVCFunId], [EvId], [EvOFunId], [EvOCarId], [EvRFunId] FROM [Evaluac1] WITH (NOLOCK) WHERE [EVCFunId] = @AV8EvRFunId ORDER BY [EVCFunId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,new Object[] {new ParDef("@AV8EvRFunId",GXType.Int32,9,0)}, 1, GxCacheFrequency.OFF ,false,true )
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					((int[]) buf[0])[0] = rslt.getInt(1);
+					((int[]) buf[1])[0] = rslt.getInt(2);
+					((int[]) buf[2])[0] = rslt.getInt(3);
+					((short[]) buf[3])[0] = rslt.getShort(4);
+					return;
+				case 1 :
+					((int[]) buf[0])[0] = rslt.getInt(1);
+					((bool[]) buf[1])[0] = rslt.wasNull(1);
+					((int[]) buf[2])[0] = rslt.getInt(2);
+					((int[]) buf[3])[0] = rslt.getInt(3);
+					((short[]) buf[4])[0] = rslt.getShort(4);
+					((int[]) buf[5])[0] = rslt.getInt(5);
+					return;
+			}
+		}
+
+	}
+
 }
