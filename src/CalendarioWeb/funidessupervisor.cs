@@ -247,7 +247,7 @@ namespace GeneXus.Programs
 				AV16existeFunId = false;
 				for ( AV22GXV1 = 1 ; AV22GXV1 <= AV14SDTFuncSupervisados.Count ; AV22GXV1++ )
 				{
-					AV15SDTFuncSupervisadosItem = ((SdtSDTFuncSupervisados_SDTFuncSupervisadosItem)AV14SDTFuncSupervisados.Item(AV22GXV1));
+					AV15SDTFuncSupervisadosItem = AV14SDTFuncSupervisados.Item(AV22GXV1);
 					if ( AV15SDTFuncSupervisadosItem.gxTpr_Funid == A81FunId )
 					{
 						AV16existeFunId = true;

@@ -150,7 +150,7 @@ namespace GeneXus.Programs {
 				AV15GXV1 = 1;
 				while ( AV15GXV1 <= AV8SDTAdelantos.gxTpr_Adelantos.Count )
 				{
-					AV9SDTAdelantosItem = ((SdtSDTAdelantos_SDTAdelantosItem)AV8SDTAdelantos.gxTpr_Adelantos.Item(AV15GXV1));
+					AV9SDTAdelantosItem = AV8SDTAdelantos.gxTpr_Adelantos.Item(AV15GXV1);
 					GXt_char21 = "ADELANTOS";
 					GXt_char20 = "DiaDesde";
 					GXt_int22 = AV9SDTAdelantosItem.gxTpr_Diadesde;
@@ -192,7 +192,7 @@ namespace GeneXus.Programs {
 					new ppargn40(context ).execute( ref  GXt_char23, ref  GXt_char24, ref  AV10i, ref  GXt_int25) ;
 					AV9SDTAdelantosItem.gxTpr_Importe4 = GXt_int25;
 					AV10i = (short)(AV10i+1);
-					AV15GXV1 = (int)(AV15GXV1+1);
+					AV15GXV1 = AV15GXV1+1;
 				}
 			}
 			AV12WebSession.Set("SDTAdelantos_Json", AV8SDTAdelantos.ToJSonString(false, true));
