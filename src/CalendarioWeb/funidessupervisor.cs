@@ -25,7 +25,6 @@ namespace GeneXus.Programs
 		string AV13modalidad ;
 		string AV9es ;
 		string GXt_char1 ;
-		string scmdbuf ;
 		string A1292SupA ;
 		string AV12FunAValor ;
 		string A1208FunAValor ;
@@ -287,7 +286,6 @@ namespace GeneXus.Programs
 			AV9es = "" ;
 			AV14SDTFuncSupervisados = new GXBaseCollection<SdtSDTFuncSupervisados_SDTFuncSupervisadosItem>( context, "SDTFuncSupervisadosItem", "GenteAGv2") ;
 			GXt_char1 = "" ;
-			scmdbuf = "" ;
 			P00732_A1291SupFunAId = new short[1] ;
 			P00732_A1290SupFunId = new int[1] ;
 			P00732_A1292SupA = new string[] {""} ;
@@ -490,7 +488,6 @@ namespace GeneXus.Programs
 		int A1148EvId ;
 		int A1157EvRFunId ;
 		int A1156EvOFunId ;
-		string scmdbuf ;
 		DateTime AV9Fecha ;
 		DateTime A1154EvIngFin ;
 		DateTime A1153EvIngIni ;
@@ -613,7 +610,6 @@ namespace GeneXus.Programs
 
 		public override void initialize( )
 		{
-			scmdbuf = "" ;
 			P004I2_A1148EvId = new int[1] ;
 			P004I2_A1154EvIngFin = new DateTime[] {DateTime.MinValue} ;
 			P004I2_A1153EvIngIni = new DateTime[] {DateTime.MinValue} ;

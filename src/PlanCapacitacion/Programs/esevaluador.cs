@@ -133,7 +133,6 @@ namespace GeneXus.Programs {
 
 		public override void initialize( )
 		{
-			scmdbuf = "";
 			P004C2_A1157EvRFunId = new int[1] ;
 			P004C2_A1148EvId = new int[1] ;
 			P004C2_A1156EvOFunId = new int[1] ;
@@ -163,7 +162,6 @@ namespace GeneXus.Programs {
 		private int A1148EvId ;
 		private int A1156EvOFunId ;
 		private int A1434EVCFunId ;
-		private String scmdbuf ;
 		private bool AV9EsEvaluador ;
 		private bool n1434EVCFunId ;
 		private IDataStoreProvider pr_default ;

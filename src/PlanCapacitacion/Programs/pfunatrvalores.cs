@@ -122,7 +122,6 @@ namespace GeneXus.Programs {
 
 		public override void initialize( )
 		{
-			scmdbuf = "";
 			P007Y2_A1205FunAId = new short[1] ;
 			P007Y2_A81FunId = new int[1] ;
 			P007Y2_A1208FunAValor = new String[] {""} ;
@@ -144,7 +143,6 @@ namespace GeneXus.Programs {
 		private int AV8FunId ;
 		private int A81FunId ;
 		private String AV10FunAValor ;
-		private String scmdbuf ;
 		private String A1208FunAValor ;
 		private IDataStoreProvider pr_default ;
 		private short[] P007Y2_A1205FunAId ;
